@@ -1,0 +1,11 @@
+namespace TalveFen.BimCore.Enums
+{
+    /// <summary>
+    /// Where a parameter's value comes from.
+    /// </summary>
+    public enum ParameterSource
+    {
+        Undefined,
+        Calculated
+    }
+}
