@@ -2,28 +2,12 @@ namespace TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.ElementMeasur
 {
    using System.Collections.Concurrent;
    using System.Collections.Generic;
-    using System.Windows.Media;
     using Autodesk.Revit.DB;
 
     using global::TalveFen.Common.BusinessLogic;
    using global::TalveFen.Common.ValueProviders.Implementations;
-   using global::TalveFen.ElementExtentions;
-   using global::TalveFen.ElementExtentions.ExtentionMethods;
    using global::TalveFen.Geometry;
-   using global::TalveFen.Geometry.Extensions;
-   using global::TalveFen.Geometry.Models.CoordinateSystems;
-   using global::TalveFen.Geometry.Models.GeometricPrimitives;
-   using global::TalveFen.Geometry.Models.Paths;
-   using global::TalveFen.Repository;
-   using global::TalveFen.Revit.Extentions;
-   using global::TalveFen.Revit.Extentions.ExtentionMethods;
-    using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.Finders.Refereces;
-    using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.Finders.ReferenceFinders;
     using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.Managers;
-    using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.MeasureDirectionResolution;
-    using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.ModelVisitors.Boundaries;
-    using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.ModelVisitors.ElementMeasures;
-    using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Measure.ModelVisitors.References;
     using global::TalveFen.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
    using global::TalveFen.Revit.FramingDimensioning.DataAccess.Repositories;
 
