@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
 using Ac.Mui;
+using Localization = Ac.Mui.Localization;
 using TalveFen.Wpf.Common;
 
 namespace TalveFen.Wpf.Controls.Converters
