@@ -12,7 +12,6 @@ using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Confi
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
-using TalveFen.Revit.FramingExtensions4D.Classes.Mark;
 
 namespace TalveFen.Revit.FramingExtensions4D.Forms
     {

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;
 using TalveFen.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels;
-using TalveFen.Revit.FramingExtensions4D.Tools.FramingDimensioningRevit;
 using TalveFen.Wpf.Preload;
 using TalveFen.Wpf.Styles.Controls;
 

@@ -1,6 +1,5 @@
 using TalveFen.CommonControls.UI.TreeConfiguration.Classes;
 using Ac.Mui;
-using TalveFen.CommonControls.UI.TreeConfiguration.Classes.CommonNodes;
 using TalveFen.Revit.FramingExtensions4D.Classes.Utils;
 using TalveFen.Wpf.Extensions.EventsHandlers.WeakAction;
 

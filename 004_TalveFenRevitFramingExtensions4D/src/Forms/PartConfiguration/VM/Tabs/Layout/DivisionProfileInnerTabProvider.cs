@@ -1,5 +1,4 @@
 using TalveFen.CommonControls.UI.TreeConfiguration.Classes;
-using TalveFen.CommonControls.UI.TreeConfiguration.Classes.CommonNodes;
 using TalveFen.Revit.FramingExtensions4D.Classes.Utils;
 using TalveFen.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using TalveFen.Wpf.Extensions.EventsHandlers.WeakAction;

@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+
+namespace TalveFen.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Base
+{
+    /// <summary>
+    /// Base of the dimensioning dialogs' view models: it tells of changed properties, and asks its
+    /// view to close with a result.
+    /// </summary>
+    public class ViewModelBaseForDetails : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public event Action<bool> Close;
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        public void CloseView(bool result)
+        {
+            Close?.Invoke(result);
+        }
+    }
+}
