@@ -2,7 +2,6 @@
 // only the types and members this project calls: elements with ids kept in a document, points,
 // lines, references and dimensions. It keeps what it is given and computes plain geometry.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 
 namespace Autodesk.Revit.DB
@@ -203,22 +202,15 @@ namespace Autodesk.Revit.DB
 
     public class Reference
     {
-        public Reference(Element element)
-        {
-            ElementId = element.Id;
-        }
-
         internal Reference(XYZ globalPoint)
         {
             GlobalPoint = globalPoint;
         }
 
-        public ElementId ElementId { get; }
-
         public XYZ GlobalPoint { get; }
     }
 
-    public class ReferenceArray : IEnumerable<Reference>
+    public class ReferenceArray
     {
         private readonly List<Reference> _references = new List<Reference>();
 
@@ -227,10 +219,6 @@ namespace Autodesk.Revit.DB
         public void Append(Reference reference) => _references.Add(reference);
 
         public Reference get_Item(int index) => _references[index];
-
-        public IEnumerator<Reference> GetEnumerator() => _references.GetEnumerator();
-
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }
 
