@@ -118,11 +118,10 @@ namespace Autodesk.Revit.DB
         {
             get
             {
-                if (References.Size < 2 || References.get_Item(0).GlobalPoint == null || References.get_Item(References.Size - 1).GlobalPoint == null)
+                if (References.Size < 2)
                     return null;
-                XYZ direction = ((Line)Curve).Direction;
                 XYZ span = References.get_Item(References.Size - 1).GlobalPoint.Subtract(References.get_Item(0).GlobalPoint);
-                return Math.Abs(span.DotProduct(direction));
+                return Math.Abs(span.DotProduct(((Line)Curve).Direction));
             }
         }
     }
@@ -146,7 +145,11 @@ namespace Autodesk.Revit.DB
 
         public double DotProduct(XYZ source) => X * source.X + Y * source.Y + Z * source.Z;
 
-        public double DistanceTo(XYZ source) => Math.Sqrt(Subtract(source).DotProduct(Subtract(source)));
+        public double DistanceTo(XYZ source)
+        {
+            XYZ span = Subtract(source);
+            return Math.Sqrt(span.DotProduct(span));
+        }
 
         public override string ToString() => $"({X:F9}, {Y:F9}, {Z:F9})";
     }
