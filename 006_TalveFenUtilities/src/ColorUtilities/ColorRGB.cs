@@ -76,9 +76,8 @@ namespace TalveFen.Utilities.ColorUtilities
                 // m is the smallest channel, 2L - v. For L = 0.5 and S = 1, m = 0.
                 m = L + L - v;
                 sv = (v - m) / v;
-                H *= 6.0;
-                // H = 1.0 gives sextant 6, which no case handles, so the colour stays grey at L.
-                // Pass hue 1.0 as 0 to get red.
+                // Hue 1.0 is the same hue as 0 (red).
+                H = H % 1.0 * 6.0;
                 sextant = (int)H;
                 fract = H - sextant;
                 vsf = v * sv * fract;

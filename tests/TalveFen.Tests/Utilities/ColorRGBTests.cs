@@ -12,12 +12,12 @@ namespace TalveFen.Tests.Utilities
         }
 
         [Fact]
-        public void HslGivesGreyPureHueAndGreyForHueOne()
+        public void HslGivesGreyPureHueAndRedForHueOne()
         {
             AssertRgb(ColorRGB.FromHSL(0.3, 0, 0.5), 128, 128, 128);
             AssertRgb(ColorRGB.FromHSL(0, 1, 0.5), 255, 0, 0);
             AssertRgb(ColorRGB.FromHSL(2.0 / 3, 1, 0.5), 0, 0, 255);
-            AssertRgb(ColorRGB.FromHSL(1.0, 1, 0.5), 128, 128, 128);
+            AssertRgb(ColorRGB.FromHSL(1.0, 1, 0.5), 255, 0, 0);
             AssertRgb(ColorRGB.FromHSL(0.5, 1, 0), 0, 0, 0);
         }
 
