@@ -154,6 +154,8 @@ namespace TalveFen.Tests.FramingExtensions
             Assert.Equal("FloorWallFraming_Bottom_Plate", floor.GetPreviewImage("Other", StudType.BottomStud));
             Assert.Equal("NoggingNotAlternating", wall.GetPreviewImage("NoggingNotAlternating", StudType.NoggingStud));
             Assert.Equal("OpeningFrame", wall.GetPreviewImage("Brace", StudType.INVALID));
+            Assert.Equal("WindowFraming", wall.GetPreviewImage("WindowFraming", StudType.INVALID));
+            Assert.Equal("FloorWindowFraming", new TreeNodesInfoVM(FrameHostType.FloorFrame).GetPreviewImage("WindowFraming", StudType.INVALID));
         }
 
         [Fact]
