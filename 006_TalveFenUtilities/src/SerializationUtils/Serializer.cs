@@ -9,8 +9,9 @@ public static class Serializer
 {
     public static void SerializeXml(object value, string path)
     {
+        XmlSerializer serializer = new XmlSerializer(value.GetType());
         using StreamWriter writer = new StreamWriter(path);
-        new XmlSerializer(value.GetType()).Serialize(writer, value);
+        serializer.Serialize(writer, value);
     }
 
     /// <summary>

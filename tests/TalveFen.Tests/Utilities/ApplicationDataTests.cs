@@ -96,6 +96,9 @@ namespace TalveFen.Tests.Utilities
             Assert.Equal("new", ((Settings)DeserializeXmlFromPath(typeof(Settings), path)).Name);
             Assert.Equal(written, File.GetLastWriteTime(path));
             Assert.False(File.Exists(path + ".tmp"));
+
+            Assert.ThrowsAny<InvalidOperationException>(() => SerializeXmlWithPreservedDates(Tuple.Create(1), path));
+            Assert.Equal("new", ((Settings)DeserializeXmlFromPath(typeof(Settings), path)).Name);
         }
 
         [Fact]
