@@ -87,9 +87,8 @@ namespace Autodesk.Revit.DB
         public DimensionType(Document document) : base(document) { }
     }
 
-    public class IndependentTag : Element
+    public class IndependentTag
     {
-        public IndependentTag(Document document) : base(document) { }
     }
 
     public class Dimension : Element

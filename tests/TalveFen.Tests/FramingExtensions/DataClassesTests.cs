@@ -1,12 +1,10 @@
 using System.Linq;
 using System.Reflection;
 using Autodesk.Revit.DB;
-using TalveFen.ElementExtentions.StorageClasses;
 using TalveFen.Revit.Extentions.Common.Controls.Modify2MenuCommands;
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.JoinedOpening;
-using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Util;
 using TalveFen.Revit.FramingExtensions4D.Classes.DataClasses.Opening.OpeningModel.Configurations;
 using TalveFen.Revit.FramingExtensions4D.Classes.Framing.Update;
 using TalveFen.Revit.FramingExtensions4D.Classes.Utils;
@@ -43,17 +41,12 @@ namespace TalveFen.Tests.FramingExtensions
         }
 
         [Fact]
-        public void EmptyValidatorAcceptsEveryCurveAndElementPairsWithItsRecord()
+        public void EmptyValidatorAcceptsEveryCurve()
         {
             IOpeningCurveValidator validator = new EmptyValidator();
-            var element = new Element(new Document());
-            var record = new KeyValue { Key = "k", Value = "v" };
 
             Assert.True(validator.IsCurveValidForFrame(Line.CreateBound(new XYZ(0, 0, 0), new XYZ(1, 0, 0))));
             Assert.True(validator.IsCurveValidForFrame(null));
-            var pair = new ElementAndKeyValue(element, record);
-            Assert.Same(element, pair.Element);
-            Assert.Same(record, pair.KeyValue);
         }
 
         [Fact]

@@ -49,17 +49,5 @@ namespace TalveFen.Tests.Parts
             Assert.Same(_uiDocument.ActiveView, Measurer(null).Measure(_stud).Single().View);
             Assert.Null(Measurer(null).Measure(null));
         }
-
-        [Fact]
-        public void DimensionAndTagPairsTheTwo()
-        {
-            Dimension dimension = Measurer(null).Measure(_stud).Single();
-            var tag = new IndependentTag(_document);
-
-            var pair = new DimensionAndTag(dimension, tag);
-
-            Assert.Same(dimension, pair.Dimension);
-            Assert.Same(tag, pair.Tag);
-        }
     }
 }

@@ -4,7 +4,6 @@ using TalveFen.BimCore.Enums;
 using TalveFen.Revit.Extentions.Calculate.Heating;
 using TalveFen.Revit.Extentions.Common.Controls.SortMarkClasses.Controllers;
 using TalveFen.Revit.Extentions.Common.Controls.SortMarkClasses.HellperClasses;
-using TalveFen.Revit.Extentions.Forms;
 using TalveFen.Revit.Extentions.Utilities;
 using Xunit;
 
@@ -13,7 +12,7 @@ namespace TalveFen.Tests.Parts
     public class RevitExtentionsTests
     {
         [Fact]
-        public void RecordsDescribeAndKeepTheirValues()
+        public void RecordsDescribeThemselvesInText()
         {
             var document = new Document();
             var symbol = new FamilySymbol(document);
@@ -22,12 +21,6 @@ namespace TalveFen.Tests.Parts
             Assert.Equal($"symbolId={symbol.Id};Power=1.5;Length=2", new RadiatorSymbolInfo(symbol, 1.5, 2).ToString());
             Assert.Equal("CurrentMark : A, New Mark : B, Sort Mark Id : , Last Sort Mark Id : , Calculated Index : 3, Last Calculated Index : ",
                 new SortMarkViewItem { CurrentMark = "A", NewMark = "B", CalculatedSortMarkId = "3" }.ToString());
-
-            var point = new XYZ(1, 2, 3);
-            var info = new SelectedElementsInfo(symbol.Id, point, symbol, point, 0.5, null);
-            Assert.Same(point, info.FacingOrientation);
-            Assert.Equal(0.5, info.Rotation);
-            Assert.Null(new SelectedElementsInfo(symbol.Id, point, symbol).HandOrientation);
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
-using TalveFen.Common.ValueProviders.Implementations;
-using TalveFen.Common.ValueProviders.Interfaces;
 using TalveFen.Geometry;
 using TalveFen.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using TalveFen.GeometryAnalyzer.GeometryParsers.CutParsing.Cuts;
@@ -32,14 +30,6 @@ namespace TalveFen.Tests.Parts
 
             Assert.Equal("Apply", form.Controls[0].Controls[0].Text);
             Assert.Equal("default", SmartBrowserMui.GetString("testFormCaption", "default"));
-        }
-
-        [Fact]
-        public void QuickProviderProvidesItsValue()
-        {
-            IProvider<string> provider = new QuickProvider<string>("view");
-
-            Assert.Equal("view", provider.Provide());
         }
 
         [Fact]

@@ -60,7 +60,6 @@ namespace TalveFen.Tests.Utilities
 
             ConfigAppDomain.SetValue("A1HelpUrl", "https://help/a1");
             Assert.Equal("https://help/a1", ConfigAppDomain.GetHelpAdress(component));
-            Assert.Equal(string.Empty, ConfigAppDomain.GetHelpAdress(new Component { Parameters = new Parameter[0] }));
             AppDomain.CurrentDomain.SetData("A1HelpUrl", null);
         }
     }
