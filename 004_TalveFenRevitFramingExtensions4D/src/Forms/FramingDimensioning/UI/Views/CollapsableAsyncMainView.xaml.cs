@@ -109,9 +109,13 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
         public void SetStartAsCollapsed()
         {
-            // Set so the deferred collapse happens after the expanded width is known; it is
-            // cleared once applied in the size handler.
-            _startCollapsed = true;
+            // Before the first measurement only the request is kept: the size handler applies it
+            // once the expanded width is known, and clears it.
+            if (_widthOnStart == 0)
+            {
+                _startCollapsed = true;
+                return;
+            }
 
             DependencyObject border = GetTemplateChild("btnCollapse");
 
