@@ -1030,6 +1030,7 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                     break;
                 case Config.ConfigurationType.Wood:
                     if (Ft!=FrameHostType.WallFrame) s = "Floor";
+                    if (Ft==FrameHostType.RoofFrame) s = "Roof";
                     break;
                 }
 
