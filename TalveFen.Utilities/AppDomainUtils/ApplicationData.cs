@@ -41,13 +41,13 @@ public class ApplicationData
     public static string GetApplicationDataAndToolFolder()
     {
         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string defaultValue = Properties.Resources.ApplicationData_ProductG79;
-        string defaultValue2 = Properties.Resources.ApplicationData_SubProductG79;
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultValue);
-        string value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductG79", defaultValue2);
+        string defaultProduct = Properties.Resources.ApplicationData_ProductG79;
+        string defaultSubProduct = Properties.Resources.ApplicationData_SubProductG79;
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultProduct);
+        string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductG79", defaultSubProduct);
         // An _HACK value, when set, replaces the sub-product folder from the two lookups above.
-        value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductG79_HACK", value2);
-        string path = Path.Combine(value, value2);
+        subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductG79_HACK", subProduct);
+        string path = Path.Combine(product, subProduct);
         return Path.Combine(folderPath, path);
     }
 
@@ -56,13 +56,13 @@ public class ApplicationData
         bool createIfNotExist = true
     )
     {
-        string text = GetApplicationDataAndToolFolder();
-        text = Path.Combine(text, folderName);
-        if (createIfNotExist && !InputOutputUtilities.DirectoryExists(text))
+        string folder = GetApplicationDataAndToolFolder();
+        folder = Path.Combine(folder, folderName);
+        if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
         {
-            InputOutputUtilities.CreateDirectory(text);
+            InputOutputUtilities.CreateDirectory(folder);
         }
-        return text;
+        return folder;
     }
 
     /// <summary>
@@ -75,16 +75,15 @@ public class ApplicationData
     )
     {
         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string defaultValue = Properties.Resources.ApplicationData_ProductG79;
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultValue);
-        string value2 = toolName;
-        string path = Path.Combine(value, value2);
-        string text = Path.Combine(folderPath, path);
-        if (createIfNotExist && !InputOutputUtilities.DirectoryExists(text))
+        string defaultProduct = Properties.Resources.ApplicationData_ProductG79;
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultProduct);
+        string path = Path.Combine(product, toolName);
+        string folder = Path.Combine(folderPath, path);
+        if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
         {
-            InputOutputUtilities.CreateDirectory(text);
+            InputOutputUtilities.CreateDirectory(folder);
         }
-        return text;
+        return folder;
     }
 
     /// <summary>
@@ -105,9 +104,9 @@ public class ApplicationData
     public static string GetApplicationData()
     {
         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string defaultValue = Properties.Resources.ApplicationData_ProductG79;
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultValue);
-        return Path.Combine(folderPath, value);
+        string defaultProduct = Properties.Resources.ApplicationData_ProductG79;
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultProduct);
+        return Path.Combine(folderPath, product);
     }
 
     /// <summary>
@@ -119,87 +118,85 @@ public class ApplicationData
     {
         FileName = StringUtils.PrepareFileName(FileName);
         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string defaultValue = Properties.Resources.ApplicationData_ProductG79;
-        string defaultValue2 = Properties.Resources.ApplicationData_SubProductG79;
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultValue);
-        string value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductG79", defaultValue2);
+        string defaultProduct = Properties.Resources.ApplicationData_ProductG79;
+        string defaultSubProduct = Properties.Resources.ApplicationData_SubProductG79;
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultProduct);
+        string subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductG79", defaultSubProduct);
         if (ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation())
         {
-            value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductG79StaticFolder", defaultValue2);
+            subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductG79StaticFolder", defaultSubProduct);
         }
-        value2 = ConfigAppDomain.GetValue("ApplicationData_SubProductG79_HACK", value2);
-        string path = Path.Combine(value, value2);
-        string text = Path.Combine(path, FileName);
+        subProduct = ConfigAppDomain.GetValue("ApplicationData_SubProductG79_HACK", subProduct);
+        string path = Path.Combine(product, subProduct);
+        string relativePath = Path.Combine(path, FileName);
         // Splits again after combining, so any subfolder inside FileName counts as part of the
         // directory that gets created.
-        string fileName = Path.GetFileName(text);
-        path = Path.GetDirectoryName(text);
-        string path2 = Path.Combine(folderPath, path);
-        if (!Directory.Exists(path2))
+        string fileName = Path.GetFileName(relativePath);
+        path = Path.GetDirectoryName(relativePath);
+        string folder = Path.Combine(folderPath, path);
+        if (!Directory.Exists(folder))
         {
             // Builds the tree one level at a time from the roaming root. The split uses only '\\',
             // so '/' separators stay inside a single segment.
-            string[] array = path.Split('\\');
-            string text2 = folderPath;
-            string[] array2 = array;
-            foreach (string path3 in array2)
+            string level = folderPath;
+            foreach (string segment in path.Split('\\'))
             {
-                text2 = Path.Combine(text2, path3);
-                if (!Directory.Exists(text2))
+                level = Path.Combine(level, segment);
+                if (!Directory.Exists(level))
                 {
-                    Directory.CreateDirectory(text2);
+                    Directory.CreateDirectory(level);
                 }
             }
         }
-        string text3 = path2 + "\\" + fileName;
-        if (File.Exists(text3))
+        string fullPath = folder + "\\" + fileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text3);
+                    InputOutputUtilities.DeleteFile(fullPath);
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text3);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
                         // Indexed names come from the original FileName. If FileName held
                         // subfolders, its directory part is dropped, and the indexed file is
-                        // placed in path2 all the same. Example: "log.txt" gives log1.txt, then
+                        // placed in folder all the same. Example: "log.txt" gives log1.txt, then
                         // log2.txt, and so on.
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName2 =
+                            string indexedFileName =
                                 Path.GetFileNameWithoutExtension(FileName)
-                                + num.ToString()
+                                + index.ToString()
                                 + Path.GetExtension(FileName);
-                            text3 = Path.Combine(path2, fileName2);
-                            num++;
-                        } while (File.Exists(text3));
+                            fullPath = Path.Combine(folder, indexedFileName);
+                            index++;
+                        } while (File.Exists(fullPath));
                         break;
                     }
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName2 =
+                        string indexedFileName =
                             Path.GetFileNameWithoutExtension(FileName)
-                            + num.ToString()
+                            + index.ToString()
                             + Path.GetExtension(FileName);
-                        text3 = Path.Combine(path2, fileName2);
-                        num++;
-                    } while (File.Exists(text3));
+                        fullPath = Path.Combine(folder, indexedFileName);
+                        index++;
+                    } while (File.Exists(fullPath));
                     break;
                 }
             }
         }
-        return text3;
+        return fullPath;
     }
 
     /// <summary>
@@ -215,91 +212,90 @@ public class ApplicationData
         string path = Path.Combine(folderPath, Folder);
         if (!Directory.Exists(path))
         {
-            string[] array = Folder.Split('\\');
-            string text = folderPath;
-            for (int i = 0; i <= array.Length - 1; i++)
+            string[] segments = Folder.Split('\\');
+            string level = folderPath;
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                level = level + "\\" + segments[i];
+                if (!Directory.Exists(level))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(level);
                 }
             }
         }
-        string text2 = Path.Combine(path, FileName);
-        if (File.Exists(text2) && fileExistsAction == FileExistsAction.Delete)
+        string fullPath = Path.Combine(path, FileName);
+        if (File.Exists(fullPath) && fileExistsAction == FileExistsAction.Delete)
         {
-            InputOutputUtilities.DeleteFile(text2);
+            InputOutputUtilities.DeleteFile(fullPath);
         }
-        return text2;
+        return fullPath;
     }
 
     public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
     {
-        string text = Folder;
         // Subfolders inside FileName are created only when Folder itself was missing. If Folder
         // exists, a nested FileName's directories must already exist.
-        if (!Directory.Exists(text))
+        if (!Directory.Exists(Folder))
         {
-            Directory.CreateDirectory(text);
-            string[] array = FileName.Split('\\');
-            string text2 = Folder;
+            Directory.CreateDirectory(Folder);
+            string[] segments = FileName.Split('\\');
+            string level = Folder;
             // Stops one short of the last segment, because that one is the file name and is not
             // created as a folder.
-            for (int i = 0; i < array.Length - 1; i++)
+            for (int i = 0; i < segments.Length - 1; i++)
             {
-                text2 = text2 + "\\" + array[i];
-                if (!Directory.Exists(text2))
+                level = level + "\\" + segments[i];
+                if (!Directory.Exists(level))
                 {
-                    Directory.CreateDirectory(text2);
+                    Directory.CreateDirectory(level);
                 }
             }
         }
-        string text3 = text + "\\" + FileName;
-        if (File.Exists(text3))
+        string fullPath = Folder + "\\" + FileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text3);
+                    InputOutputUtilities.DeleteFile(fullPath);
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text3);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName =
+                            string indexedFileName =
                                 Path.GetFileNameWithoutExtension(FileName)
-                                + num.ToString()
+                                + index.ToString()
                                 + Path.GetExtension(FileName);
-                            text3 = Path.Combine(text, fileName);
-                            num++;
-                        } while (File.Exists(text3));
+                            fullPath = Path.Combine(Folder, indexedFileName);
+                            index++;
+                        } while (File.Exists(fullPath));
                         break;
                     }
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName =
+                        string indexedFileName =
                             Path.GetFileNameWithoutExtension(FileName)
-                            + num.ToString()
+                            + index.ToString()
                             + Path.GetExtension(FileName);
-                        text3 = Path.Combine(text, fileName);
-                        num++;
-                    } while (File.Exists(text3));
+                        fullPath = Path.Combine(Folder, indexedFileName);
+                        index++;
+                    } while (File.Exists(fullPath));
                     break;
                 }
             }
         }
-        return text3;
+        return fullPath;
     }
 
     public static string GetToolNameFolderName()
@@ -316,14 +312,14 @@ public class ApplicationData
         string path = Path.Combine(Folder, FolderName);
         if (!Directory.Exists(path))
         {
-            string[] array = FolderName.Split('\\');
-            string text = Folder;
-            for (int i = 0; i <= array.Length - 1; i++)
+            string[] segments = FolderName.Split('\\');
+            string level = Folder;
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                level = level + "\\" + segments[i];
+                if (!Directory.Exists(level))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(level);
                 }
             }
         }
@@ -337,67 +333,67 @@ public class ApplicationData
     public static string GetFileNameInToolsFolder(string FileName, FileExistsAction fileExistsAction)
     {
         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string defaultValue = Properties.Resources.ApplicationData_ProductG79;
-        string value = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultValue);
-        string path = Path.Combine(folderPath, value);
+        string defaultProduct = Properties.Resources.ApplicationData_ProductG79;
+        string product = ConfigAppDomain.GetValue("ApplicationData_ProductG79", defaultProduct);
+        string path = Path.Combine(folderPath, product);
         if (!Directory.Exists(path))
         {
-            string[] array = value.Split('\\');
-            string text = folderPath;
-            for (int i = 0; i <= array.Length - 1; i++)
+            string[] segments = product.Split('\\');
+            string level = folderPath;
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                level = level + "\\" + segments[i];
+                if (!Directory.Exists(level))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(level);
                 }
             }
         }
-        string text2 = path + "\\" + FileName;
-        if (File.Exists(text2))
+        string fullPath = path + "\\" + FileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text2);
+                    InputOutputUtilities.DeleteFile(fullPath);
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text2);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName =
+                            string indexedFileName =
                                 Path.GetFileNameWithoutExtension(FileName)
-                                + num.ToString()
+                                + index.ToString()
                                 + Path.GetExtension(FileName);
-                            text2 = Path.Combine(path, fileName);
-                            num++;
-                        } while (File.Exists(text2));
+                            fullPath = Path.Combine(path, indexedFileName);
+                            index++;
+                        } while (File.Exists(fullPath));
                         break;
                     }
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName =
+                        string indexedFileName =
                             Path.GetFileNameWithoutExtension(FileName)
-                            + num.ToString()
+                            + index.ToString()
                             + Path.GetExtension(FileName);
-                        text2 = Path.Combine(path, fileName);
-                        num++;
-                    } while (File.Exists(text2));
+                        fullPath = Path.Combine(path, indexedFileName);
+                        index++;
+                    } while (File.Exists(fullPath));
                     break;
                 }
             }
         }
-        return text2;
+        return fullPath;
     }
 
     public static void SerializeXml(object oSerializationObject, string sFileName)
@@ -417,23 +413,23 @@ public class ApplicationData
     {
         string path = Path.Combine(productFolder, subProductFolder);
         string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-        string path2 = Path.Combine(folderPath, path);
-        if (!Directory.Exists(path2))
+        string folder = Path.Combine(folderPath, path);
+        if (!Directory.Exists(folder))
         {
-            string[] array = path.Split('\\');
-            string text = folderPath;
-            for (int i = 0; i <= array.Length - 1; i++)
+            string[] segments = path.Split('\\');
+            string level = folderPath;
+            for (int i = 0; i <= segments.Length - 1; i++)
             {
-                text = text + "\\" + array[i];
-                if (!Directory.Exists(text))
+                level = level + "\\" + segments[i];
+                if (!Directory.Exists(level))
                 {
-                    Directory.CreateDirectory(text);
+                    Directory.CreateDirectory(level);
                 }
             }
         }
         // Only the product and sub-product folders are created. A subfolder inside sFileName must
         // already exist.
-        string fullPath = GetFullPath(path2, sFileName, FileExistsAction.Delete);
+        string fullPath = GetFullPath(folder, sFileName, FileExistsAction.Delete);
         SerializationUtils.Serializer.SerializeXml(oSerializationObject, fullPath);
     }
 
@@ -469,13 +465,13 @@ public class ApplicationData
     )
     {
         string path = Path.Combine(productFolder, subProductFolder);
-        string path2 = Path.Combine(
+        string folder = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
             path
         );
         // Unlike the save overload, this creates no folders, because None leaves any existing file
         // alone.
-        string fullPath = GetFullPath(path2, sFileName, FileExistsAction.None);
+        string fullPath = GetFullPath(folder, sFileName, FileExistsAction.None);
         if (File.Exists(fullPath))
         {
             return SerializationUtils.Serializer.DeserializeXml(
@@ -491,11 +487,11 @@ public class ApplicationData
     public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
     {
         string path = Path.Combine(productFolder, subProductFolder);
-        string path2 = Path.Combine(
+        string folder = Path.Combine(
             Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData),
             path
         );
-        return GetFullPath(path2, sFileName, FileExistsAction.None);
+        return GetFullPath(folder, sFileName, FileExistsAction.None);
     }
 
     public static string GetFullPath(
@@ -504,51 +500,51 @@ public class ApplicationData
         FileExistsAction fileExistsAction
     )
     {
-        string text = folder + "\\" + FileName;
-        if (File.Exists(text))
+        string fullPath = folder + "\\" + FileName;
+        if (File.Exists(fullPath))
         {
             switch (fileExistsAction)
             {
                 case FileExistsAction.Delete:
-                    InputOutputUtilities.DeleteFile(text);
+                    InputOutputUtilities.DeleteFile(fullPath);
                     break;
                 case FileExistsAction.DeleteOrAddIndex:
                     try
                     {
-                        File.Delete(text);
+                        File.Delete(fullPath);
                     }
                     catch (Exception)
                     {
-                        int num = 1;
+                        int index = 1;
                         do
                         {
-                            string fileName =
+                            string indexedFileName =
                                 Path.GetFileNameWithoutExtension(FileName)
-                                + num.ToString()
+                                + index.ToString()
                                 + Path.GetExtension(FileName);
-                            text = Path.Combine(folder, fileName);
-                            num++;
-                        } while (File.Exists(text));
+                            fullPath = Path.Combine(folder, indexedFileName);
+                            index++;
+                        } while (File.Exists(fullPath));
                         break;
                     }
                     break;
                 case FileExistsAction.AddIndex:
                 {
-                    int num = 1;
+                    int index = 1;
                     do
                     {
-                        string fileName =
+                        string indexedFileName =
                             Path.GetFileNameWithoutExtension(FileName)
-                            + num.ToString()
+                            + index.ToString()
                             + Path.GetExtension(FileName);
-                        text = Path.Combine(folder, fileName);
-                        num++;
-                    } while (File.Exists(text));
+                        fullPath = Path.Combine(folder, indexedFileName);
+                        index++;
+                    } while (File.Exists(fullPath));
                     break;
                 }
             }
         }
-        return text;
+        return fullPath;
     }
 
     /// <summary>
@@ -563,18 +559,18 @@ public class ApplicationData
             Properties.Resources.ApplicationData_ProductG79,
             Properties.Resources.ApplicationData_SubProductG79
         );
-        string text = Path.Combine(folderPath, path);
-        string path2 = text + "\\test_Permissions.txt";
-        if (Directory.Exists(text))
+        string folder = Path.Combine(folderPath, path);
+        string testFile = folder + "\\test_Permissions.txt";
+        if (Directory.Exists(folder))
         {
             try
             {
-                using (FileStream stream = new FileStream(path2, FileMode.Create))
+                using (FileStream stream = new FileStream(testFile, FileMode.Create))
                 {
                     using TextWriter textWriter = new StreamWriter(stream);
                     textWriter.WriteLine("some text");
                 }
-                File.Delete(path2);
+                File.Delete(testFile);
             }
             catch (UnauthorizedAccessException)
             {
@@ -587,15 +583,15 @@ public class ApplicationData
         }
         else
         {
-            path2 = folderPath + "\\test_Permissions.txt";
+            testFile = folderPath + "\\test_Permissions.txt";
             try
             {
-                using (FileStream stream2 = new FileStream(path2, FileMode.Create))
+                using (FileStream stream = new FileStream(testFile, FileMode.Create))
                 {
-                    using TextWriter textWriter2 = new StreamWriter(stream2);
-                    textWriter2.WriteLine("sometext");
+                    using TextWriter textWriter = new StreamWriter(stream);
+                    textWriter.WriteLine("sometext");
                 }
-                File.Delete(path2);
+                File.Delete(testFile);
             }
             catch (UnauthorizedAccessException)
             {
@@ -823,24 +819,24 @@ public class ApplicationData
             // something was actually removed, and any failure is ignored.
             IDictionary<string, string> libraryPaths = application.ControlledApplication.GetLibraryPaths();
             string key = "T4B " + displayName;
-            bool flag = false;
+            bool removed = false;
             if (libraryPaths.ContainsKey(displayName))
             {
                 libraryPaths.Remove(displayName);
-                flag = true;
+                removed = true;
             }
             if (libraryPaths.ContainsKey(key))
             {
                 libraryPaths.Remove(key);
-                flag = true;
+                removed = true;
             }
             key = "T4R " + displayName;
             if (libraryPaths.ContainsKey(key))
             {
                 libraryPaths.Remove(key);
-                flag = true;
+                removed = true;
             }
-            if (flag)
+            if (removed)
             {
                 application.ControlledApplication.SetLibraryPaths(libraryPaths);
             }
