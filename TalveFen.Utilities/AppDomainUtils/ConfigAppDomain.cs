@@ -19,7 +19,7 @@ public class ConfigAppDomain
 
     public static string GetComponentLibaryPathToMetricOrImperial()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.LibraryPathFull", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.LibraryPathFull", "");
     }
 
     public static void SetComponentLibaryPath(string path)
@@ -33,7 +33,7 @@ public class ConfigAppDomain
 
     public static string GetComponentLibaryPath()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.LibraryPath", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.LibraryPath", "");
     }
 
     public static void SetComponentLibaryPathDomain(string path)
@@ -49,7 +49,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("TalveFen.Domain.LibraryPath", "").ToString();
+            return GetValue("TalveFen.Domain.LibraryPath", "");
         }
         catch { }
         return "";
@@ -59,7 +59,7 @@ public class ConfigAppDomain
     {
         try
         {
-            return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+            return GetValue("Ac.Domain.DataFolderPath", "");
         }
         catch { }
         return "";
@@ -78,10 +78,10 @@ public class ConfigAppDomain
     }
 
     /// <summary>
-    /// A stored non-string value is returned through its ToString(). The trailing ToString() calls
-    /// in the getters above never see null, because an unset key returns the given default.
+    /// A stored non-string value is returned through its ToString(); an unset key returns the
+    /// given default.
     /// </summary>
-    public static string GetValue(string code, string defaulValue)
+    public static string GetValue(string code, string defaultValue)
     {
         try
         {
@@ -90,10 +90,10 @@ public class ConfigAppDomain
             {
                 return data.ToString();
             }
-            return defaulValue;
+            return defaultValue;
         }
         catch { }
-        return defaulValue;
+        return defaultValue;
     }
 
     public static bool IsSmartDocumentation()
@@ -158,7 +158,6 @@ public class ConfigAppDomain
             SetValue("ApplicationData_SubProductG79", ApplicationData_SubProductG79);
             TalveFen.ProgressBar.Progress.HideCancelButton();
             SetValue("PelreLiaRevitBidExtentionsG79.ActiveFunction", "");
-            return;
         }
         catch (Exception) { }
     }
@@ -192,7 +191,7 @@ public class ConfigAppDomain
 
     public static string GetComponentDisplayName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.ComponentDisplayName", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.ComponentDisplayName", "");
     }
 
     public static void SetActiveFunction(string value)
@@ -202,12 +201,12 @@ public class ConfigAppDomain
 
     public static string GetActiveFunction()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.ActiveFunction", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.ActiveFunction", "");
     }
 
     public static string GetComponentName()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.ComponentName", "tools4revit").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.ComponentName", "tools4revit");
     }
 
     public static void SetDisplayVersion(string displayVersion)
@@ -217,7 +216,7 @@ public class ConfigAppDomain
 
     public static string GetDisplayVersion()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.DisplayVersion", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.DisplayVersion", "");
     }
 
     public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -227,7 +226,7 @@ public class ConfigAppDomain
 
     public static string GetComponentProgramDataForlder()
     {
-        return GetValue("PelreLiaRevitBidExtentionsG79.ProgramDataForlder", "").ToString();
+        return GetValue("PelreLiaRevitBidExtentionsG79.ProgramDataForlder", "");
     }
 
     public static void ShowHelp()
@@ -276,7 +275,7 @@ public class ConfigAppDomain
             // The cast fails unless Parameters is really a List<Parameter>, and that failure ends
             // in an empty result. The help URL is stored under the AppGuid value followed by
             // "HelpUrl".
-            Parameter param = ((List<Parameter>)component.Parameters).Find((Parameter x) => x.Key == "AppGuid");
+            Parameter param = ((List<Parameter>)component.Parameters).Find(x => x.Key == "AppGuid");
             if (param != null && !string.IsNullOrWhiteSpace(param.Value))
             {
                 string value = GetValue(param.Value + "HelpUrl", "");
