@@ -23,10 +23,10 @@ namespace TalveFen.Utilities.ColorUtilities
 
         public ColorRGB(Color value)
         {
-            R = (byte)value.R;
-            G = (byte)value.G;
-            B = (byte)value.B;
-            A = (byte)value.A;
+            R = value.R;
+            G = value.G;
+            B = value.B;
+            A = value.A;
         }
 
         public static implicit operator Color(ColorRGB rgb)
@@ -134,7 +134,7 @@ namespace TalveFen.Utilities.ColorUtilities
         /// GetHue returns degrees 0..360, so dividing by 360 puts H on the same 0..1 scale that
         /// FromHSL takes.
         /// </summary>
-        public float H { get { return (float)(((Color)this).GetHue() / 360f); } }
+        public float H { get { return ((Color)this).GetHue() / 360f; } }
 
         public float S { get { return ((Color)this).GetSaturation(); } }
 
