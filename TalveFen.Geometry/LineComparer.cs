@@ -16,8 +16,7 @@ namespace TalveFen.Geometry
             {
                 // Hash comes from endpoint text in start-then-end order; string hashes vary
                 // between .NET processes, so never persist them.
-                var hashCode = $"{CurveUtils.GetEndPoint(obj, 0)}{CurveUtils.GetEndPoint(obj, 1)}".GetHashCode();
-                return hashCode;
+                return $"{CurveUtils.GetEndPoint(obj, 0)}{CurveUtils.GetEndPoint(obj, 1)}".GetHashCode();
             }
             catch { }
 

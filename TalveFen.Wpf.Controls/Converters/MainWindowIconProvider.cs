@@ -56,7 +56,6 @@ namespace TalveFen.Wpf.Controls.Converters
             try
             {
                 BitmapImage icon = _default;
-                icon = _default;
 
                 // When the bound value is a Window, its Icon is set as a side effect of
                 // conversion.
