@@ -222,9 +222,9 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                 // The enum member name doubles as the image subfolder, e.g. FloorFrame gives
                 // "...\\Tree\\FloorFrame\\Noging.png". Renaming a FrameHostType member breaks this
                 // path.
-                var ctn = ft.ToString();
-                _nogging.ResourceImage = "pack://application:,,,/TalveFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + ctn + "\\Noging.png";
-                _nogging2.ResourceImage = "pack://application:,,,/TalveFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + ctn + "\\ContinuousNoging.png";
+                var hostFolder = ft.ToString();
+                _nogging.ResourceImage = "pack://application:,,,/TalveFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\Noging.png";
+                _nogging2.ResourceImage = "pack://application:,,,/TalveFen.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\" + hostFolder + "\\ContinuousNoging.png";
                 }
 
             }
@@ -1013,24 +1013,24 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
         public string GetPreviewImage(string tag, StudType studType)
             {
 
-            string s = "";
+            string prefix = "";
             switch (Ct)
                 {
                 case Config.ConfigurationType.VerticalSiding:
-                    s = "VerticalSiding";
+                    prefix = "VerticalSiding";
                     break;
                 case Config.ConfigurationType.Siding:
                 // Siding and log share the "Log" preview set.
                 case Config.ConfigurationType.WoodLog:
-                    s = "Log";
+                    prefix = "Log";
                     break;
                 case Config.ConfigurationType.Batting:
                     // The prefix contains a space, e.g. "Horizontal NailerWindowFraming_Header".
-                    s = "Horizontal Nailer";
+                    prefix = "Horizontal Nailer";
                     break;
                 case Config.ConfigurationType.Wood:
-                    if (Ft!=FrameHostType.WallFrame) s = "Floor";
-                    if (Ft==FrameHostType.RoofFrame) s = "Roof";
+                    if (Ft!=FrameHostType.WallFrame) prefix = "Floor";
+                    if (Ft==FrameHostType.RoofFrame) prefix = "Roof";
                     break;
                 }
 
@@ -1045,24 +1045,24 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                         switch (studType)
                             {
                             case StudType.HeaderStud:
-                                return s + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
                             case StudType.SillStud:
-                                return s + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.KingStud:
-                                return s + "WindowFraming_King_Studs";
+                                return prefix + "WindowFraming_King_Studs";
                             case StudType.TrimmerStud:
-                                return s + "WindowFraming_Trimmer_Studs";
+                                return prefix + "WindowFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return s + "WindowFraming_Top_Trimmer_Studs";
+                                return prefix + "WindowFraming_Top_Trimmer_Studs";
                             case StudType.BottomCripleStud:
-                                return s + "WindowFraming_Bottom_Cripple_Studs";
+                                return prefix + "WindowFraming_Bottom_Cripple_Studs";
                             case StudType.TopCrippleStud:
-                                return s + "WindowFraming_Top_Cripple_Studs";
+                                return prefix + "WindowFraming_Top_Cripple_Studs";
                             case StudType.BottomTrimmerStud:
-                                return s + "WindowFraming_Bottom_Trimmer_Studs";
+                                return prefix + "WindowFraming_Bottom_Trimmer_Studs";
                             case StudType.TopSupportHeaderStud:
                                 // The support header reuses the header preview.
-                                return s + "WindowFraming_Header";
+                                return prefix + "WindowFraming_Header";
 
                             default:
                                 return WindowFraming.PreviewResourceImage;
@@ -1073,20 +1073,20 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                         switch (studType)
                             {
                             case StudType.HeaderStud:
-                                return s + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             case StudType.SillStud:
                                 // Doors reuse the window sill preview.
-                                return s + "WindowFraming_Sill";
+                                return prefix + "WindowFraming_Sill";
                             case StudType.KingStud:
-                                return s + "DoorFraming_King_Studs";
+                                return prefix + "DoorFraming_King_Studs";
                             case StudType.TrimmerStud:
-                                return s + "DoorFraming_Trimmer_Studs";
+                                return prefix + "DoorFraming_Trimmer_Studs";
                             case StudType.TopTrimmerStud:
-                                return s + "DoorFraming_Top_Trimmer_Studs";
+                                return prefix + "DoorFraming_Top_Trimmer_Studs";
                             case StudType.TopCrippleStud:
-                                return s + "DoorFraming_Top_Cripple_Studs";
+                                return prefix + "DoorFraming_Top_Cripple_Studs";
                             case StudType.TopSupportHeaderStud:
-                                return s + "DoorFraming_Header";
+                                return prefix + "DoorFraming_Header";
                             // Bottom trimmer and bottom cripple have no door-specific preview and
                             // fall back to the node's own preview.
                             case StudType.BottomTrimmerStud:
@@ -1099,26 +1099,26 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                         switch (studType)
                             {
                             case StudType.TopStud:
-                                return s + "WallFraming_Top_Plate";
+                                return prefix + "WallFraming_Top_Plate";
                             case StudType.BottomStud:
                                 // For bottom plates the tag selects the cut or uncut variant. Any
                                 // other tag gives the plain bottom plate.
                                 switch (tag)
                                     {
                                     case "Bottom_Plate_Cut":
-                                        return s + "WallFraming_Bottom_Plate_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate_Cut";
                                     case "Bottom_Plate__Not_Cut":
-                                        return s + "WallFraming_Bottom_Plate__Not_Cut";
+                                        return prefix + "WallFraming_Bottom_Plate__Not_Cut";
                                     default:
-                                        return s + "WallFraming_Bottom_Plate";
+                                        return prefix + "WallFraming_Bottom_Plate";
                                     }
                             case StudType.NoggingStud:
                                 // Nogging previews are the prefix joined directly with the tag.
-                                return s + tag;
+                                return prefix + tag;
                             case StudType.VerticalStud:
-                                return s + "WallFraming_Vertical_Stud";
+                                return prefix + "WallFraming_Vertical_Stud";
                             default:
-                                return s + "OpeningFrame";
+                                return prefix + "OpeningFrame";
                             }
                     }
                 }
@@ -1180,9 +1180,9 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                                     foreach (RuleParameterExtended rp in (nip as DoubleTabOpeningRuleParameterProviderBase).RuleParameters)
                                         {
                                         // Values that are not provider collections are skipped.
-                                        ObservableCollectionEx<IRuleParameterExtendedProvider> Rule = rp.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
-                                        if (Rule == null) continue;
-                                        foreach (IRuleParameterExtendedProvider rp2 in Rule)
+                                        ObservableCollectionEx<IRuleParameterExtendedProvider> rules = rp.ValueObject as ObservableCollectionEx<IRuleParameterExtendedProvider>;
+                                        if (rules == null) continue;
+                                        foreach (IRuleParameterExtendedProvider rp2 in rules)
                                             {
                                             if (rp2 == null) continue;
 
@@ -1231,9 +1231,9 @@ namespace TalveFen.Revit.FramingExtensions4D.Forms
                 {
                 if (st != StudType.INVALID)
                     {
-                    string Name = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
-                    if (!string.IsNullOrWhiteSpace(Name))
-                        return Name;
+                    string name = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    if (!string.IsNullOrWhiteSpace(name))
+                        return name;
                     }
                 }
             catch { }

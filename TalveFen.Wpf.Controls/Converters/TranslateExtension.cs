@@ -72,16 +72,16 @@ namespace TalveFen.Wpf.Controls.Converters
             // With a default, Localization.GetString(key, default) is used, else the one-argument
             // lookup; the postfix is appended either way, e.g. key text "Save" with postfix ":"
             // gives "Save:".
-            string x = this._defaultValue != null ? (Localization.GetString(this._key, this._defaultValue) + _postfix) : (Localization.GetString(this._key) + _postfix);
+            string text = this._defaultValue != null ? (Localization.GetString(this._key, this._defaultValue) + _postfix) : (Localization.GetString(this._key) + _postfix);
 
             // Upper-casing runs after the postfix is appended, so the postfix is upper-cased too.
             if (this.ToUpper)
             {
                 // Uses the current culture's casing rules.
-                x = x.ToUpper();
+                text = text.ToUpper();
             }
             
-            return x;
+            return text;
         }
     }
 }
